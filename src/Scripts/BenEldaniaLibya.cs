@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Fivesome.Scripts.Nodes.Libya;
 
 namespace Fivesome.Scripts
 {

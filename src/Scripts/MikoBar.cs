@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Xna.Framework;
-using Fivesome.Scene;
 
 namespace Fivesome.Scripts
 {
@@ -48,7 +47,7 @@ namespace Fivesome.Scripts
             private ConversationNode D6C;
 
 
-        public MikoBar(Scene.Scene scene) : base(scene)
+        public MikoBar(Scene scene) : base(scene)
         {
             // The head node has empty text, so it only works as the entry point of the tree.
             head = new HeadNode("");
