@@ -100,6 +100,7 @@ namespace Fivesome
 
             // this is extremely important to use live storage
             Components.Add(new GamerServicesComponent(this));
+            Components.Add(new FrameRateCounter(this));
         }
 
         /// <summary>

@@ -8,9 +8,19 @@ namespace Fivesome
         /// </summary>
         static void Main(string[] args)
         {
-            using (Game1 game = new Game1())
+            try
             {
-                game.Run();
+                using (Game1 game = new Game1())
+                {
+                    game.Run();
+                }
+            }
+            catch (System.Exception e)
+            {
+                using (CrashDebugGame game = new CrashDebugGame(e))
+                {
+                    game.Run();
+                }
             }
         }
     }
