@@ -30,9 +30,8 @@ namespace Fivesome
             this.current_cutscene = current_cutscene;
             this.current_cutscene.Load();
             current_cutscene.Initialise();
-            // Start without Reset resumes the time kept since Exit. Re-entering therefore
-            // continues the cut scene clock rather than restarting from zero.
-            stop_watch.Start();
+            // Restarted from zero, as Initialise sets the scene clock to 0.
+            stop_watch.Restart();
             this.current_cutscene.endcue_check();
             this.current_cutscene.sort();
         }

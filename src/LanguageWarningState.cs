@@ -22,8 +22,12 @@ namespace Fivesome
             this.game = game;
         }
 
+        /// <summary>
+        /// Each entry asks again.
+        /// </summary>
         public void Enter()
         {
+            shown_messagebox = false;
         }
 
         public void Exit()
