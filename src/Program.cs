@@ -8,18 +8,20 @@ namespace Fivesome
         /// </summary>
         static void Main(string[] args)
         {
-            try
+            using (Game1 game = new Game1())
             {
-                using (Game1 game = new Game1())
+                try
                 {
                     game.Run();
                 }
-            }
-            catch (System.Exception e)
-            {
-                using (CrashDebugGame game = new CrashDebugGame(e))
+                catch (System.Exception e)
                 {
-                    game.Run();
+                    // Runs before Game1 is disposed: disposing it quits SDL, after which Mesa's GL
+                    // crashes when the fallback makes its own window.
+                    using (CrashDebugGame crash_game = new CrashDebugGame(e))
+                    {
+                        crash_game.Run();
+                    }
                 }
             }
         }
