@@ -54,7 +54,8 @@ namespace Microsoft.Xna.Framework.GamerServices
 
         /// <summary>
         /// Shows a modal box with one button per option, the focus button answering Enter, and
-        /// calls the callback once it closes.
+        /// calls the callback once it closes. SDL's box answers Escape only through a button
+        /// marked for it, so it closes without one only from its window's close control.
         /// </summary>
         public static IAsyncResult BeginShowMessageBox(string title, string text, IEnumerable<string> buttons,
             int focusButton, MessageBoxIcon icon, AsyncCallback callback, object state)
