@@ -4,10 +4,13 @@ using Xunit;
 
 namespace Fivesome.Tests
 {
+    /// <summary>
+    /// A cut scene with no cues of its own, for the tests to fill.
+    /// </summary>
+    class EmptyCutScene : CutScene { }
+
     public class CueTests
     {
-        class EmptyCutScene : CutScene { }
-
         [Fact]
         public void A_group_hands_on_its_cues_by_start_and_closing_it_moves_the_next_group_to_its_end()
         {

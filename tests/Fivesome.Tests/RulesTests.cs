@@ -9,8 +9,6 @@ namespace Fivesome.Tests
     /// </summary>
     public class RulesTests
     {
-        class EmptyCutScene : CutScene { }
-
         [Fact]
         public void Script_text_takes_printable_ascii_only()
         {
