@@ -20,10 +20,11 @@ namespace Fivesome
             : base(font, start_position, text, max_width)
         {
             origin = new Vector2();
-            // The origin is half the unwrapped text size, so text that wraps onto several lines
-            // scales around the middle of the full string, not around each line.
-            origin.X = font.MeasureString(text).X / 2;
-            origin.Y = font.MeasureString(text).Y / 2;
+            // The origin is half the wrapped text's size, its widest line by its stacked lines, so
+            // text that wraps onto several lines scales around the middle of the whole text.
+            foreach (string line in lines)
+                origin.X = MathHelper.Max(origin.X, font.MeasureString(line).X / 2);
+            origin.Y = boundary.Height / 2f;
         }
 
         public override void Update()
@@ -46,9 +47,9 @@ namespace Fivesome
         {
             for (int c = 0; c < lines.Count; c++)
             {
-                // Drawing with a centred origin shifts each line left and up by half the text size
-                // relative to its stored position.
-                spriteBatch.DrawString(font, lines[c], positions[c], default_colour, 0, origin, scale, SpriteEffects.None, 0);
+                // Every line is drawn at the first line's position with the origin moved up by the
+                // line's offset, so the first position marks the middle of the whole text.
+                spriteBatch.DrawString(font, lines[c], positions[0], default_colour, 0, origin - (positions[c] - positions[0]), scale, SpriteEffects.None, 0);
             }
         }
     }

@@ -6,6 +6,7 @@ using Fivesome;
 using Fivesome.Scripts;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -186,6 +187,29 @@ namespace Fivesome.Tests
             }
         }
 
+        /// <summary>
+        /// The box around every drawn pixel of a text, drawn once off screen.
+        /// </summary>
+        Rectangle DrawnBox(WrappedText text)
+        {
+            GraphicsDevice device = fixture.game.GraphicsDevice;
+            using (RenderTarget2D target = new RenderTarget2D(device, 960, 640))
+            using (SpriteBatch batch = new SpriteBatch(device))
+            {
+                device.SetRenderTarget(target);
+                device.Clear(Color.Transparent);
+                batch.Begin();
+                text.Draw(batch);
+                batch.End();
+                device.SetRenderTarget(null);
+                Color[] pixels = new Color[960 * 640];
+                target.GetData(pixels);
+                int[] drawn = Enumerable.Range(0, pixels.Length).Where(i => pixels[i].A > 0).ToArray();
+                int left = drawn.Min(i => i % 960), top = drawn.Min(i => i / 960);
+                return new Rectangle(left, top, drawn.Max(i => i % 960) - left, drawn.Max(i => i / 960) - top);
+            }
+        }
+
         #endregion
 
         #region START
@@ -237,6 +261,26 @@ namespace Fivesome.Tests
                 Update();
                 Assert.Equal(2, asked.Count);
                 Assert.Same(Game1.menu_state, Game1.current_state);
+            });
+        }
+
+        [Fact]
+        public void Bouncing_text_wrapped_onto_several_lines_pulses_around_the_middle_of_the_whole_text()
+        {
+            Play(() =>
+            {
+                BouncingText text = new BouncingText(Fonts.Moire22Bold, new Vector2(480, 320),
+                    "Press Start to play the game and meet the five girls", 300);
+                Rectangle still = DrawnBox(text);
+                for (int i = 0; i < 10; i++)
+                    text.Update();
+                Rectangle grown = DrawnBox(text);
+                Assert.True(grown.Width > still.Width && grown.Height > still.Height);
+                foreach (Rectangle box in new[] { still, grown })
+                {
+                    Assert.InRange(box.Center.X, 474, 486);
+                    Assert.InRange(box.Center.Y, 314, 326);
+                }
             });
         }
 
