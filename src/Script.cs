@@ -134,7 +134,7 @@ namespace Fivesome
                 }
                 else if (Controls.down_once())
                 {
-                    if (selected_child < current_node.children.Count - 1) 
+                    if (selected_child < dialogue_options.Count - 1) 
                     {
                         selected_child++;
                     }
@@ -200,7 +200,8 @@ namespace Fivesome
  	        // list it was read from does not empty the result.
  	        List<Node> looks_strange_but_is_correct = current_node.children;
 
-            Node[]	shuffled = looks_strange_but_is_correct.OrderBy(x => Globals.random.Next()).ToArray();
+            // Children with reply text come first, so the shown replies index the same children.
+            Node[]	shuffled = looks_strange_but_is_correct.OrderBy(x => x.leading_to_text == "").ThenBy(x => Globals.random.Next()).ToArray();
 		    current_node.children.Clear();
 		    current_node.children.AddRange(shuffled);
         }
@@ -313,9 +314,8 @@ namespace Fivesome
             {
                 foreach (Node n in current_node.children)
                 {
-                    // Children with empty leading text are left out of the replies, so
-                    // dialogue_options can be shorter than children while selected_child still
-                    // counts every child.
+                    // Children with empty leading text are left out of the replies; they were
+                    // shuffled last, so selected_child indexes both lists alike.
                     if (n.leading_to_text != "")
                         dialogue_options.Add(new WrappedText(Fonts.Moire18, n.leading_to_text, Globals.title_safe_rect.Width)); 
                 }

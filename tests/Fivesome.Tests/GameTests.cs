@@ -433,6 +433,56 @@ namespace Fivesome.Tests
             });
         }
 
+        /// <summary>
+        /// Two replies and two children without reply text, which are never shown.
+        /// </summary>
+        class HiddenChildren : Script
+        {
+            public HiddenChildren(Scene scene) : base(scene)
+            {
+                head = new HeadNode("");
+                head.AddMessage("Which one?");
+                foreach (string reply in new[] { "", "First", "", "Second" })
+                {
+                    ConversationNode child = new ConversationNode(reply);
+                    child.AddMessage(reply);
+                    head.AddChild(child);
+                }
+            }
+
+            public Node Shown(int row)
+            {
+                return head.children.Where(c => c.leading_to_text != "").ElementAt(row);
+            }
+        }
+
+        [Fact]
+        public void The_reply_taken_is_the_highlighted_one_when_some_children_are_hidden()
+        {
+            Play(() =>
+            {
+                HiddenChildren script = new HiddenChildren(SceneManager.current_scene);
+                System.Action<Keys> press = key =>
+                {
+                    Controls.previous_keyboard = new KeyboardState();
+                    Controls.current_keyboard = new KeyboardState(key);
+                    script.Update();
+                    Controls.current_keyboard = new KeyboardState();
+                };
+                for (int round = 0; round < 20; round++)
+                {
+                    script.Initialise();
+                    press(Keys.Enter);
+                    // Down stops at the last shown reply.
+                    for (int i = 0; i < 3; i++)
+                        press(Keys.Down);
+                    Node second = script.Shown(1);
+                    press(Keys.Enter);
+                    Assert.Same(second, CurrentNode(script));
+                }
+            });
+        }
+
         #endregion
 
         #region TRIAL
