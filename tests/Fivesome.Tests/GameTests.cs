@@ -62,11 +62,14 @@ namespace Fivesome.Tests
             Game1.current_state.Update(new GameTime());
         }
 
-        static void Press(Keys key)
+        /// <summary>
+        /// One press, seen by the current state or by the given update.
+        /// </summary>
+        static void Press(Keys key, System.Action update = null)
         {
             Controls.previous_keyboard = new KeyboardState();
             Controls.current_keyboard = new KeyboardState(key);
-            Update();
+            (update ?? Update)();
             Controls.current_keyboard = new KeyboardState();
         }
 
@@ -462,22 +465,15 @@ namespace Fivesome.Tests
             Play(() =>
             {
                 HiddenChildren script = new HiddenChildren(SceneManager.current_scene);
-                System.Action<Keys> press = key =>
-                {
-                    Controls.previous_keyboard = new KeyboardState();
-                    Controls.current_keyboard = new KeyboardState(key);
-                    script.Update();
-                    Controls.current_keyboard = new KeyboardState();
-                };
                 for (int round = 0; round < 20; round++)
                 {
                     script.Initialise();
-                    press(Keys.Enter);
+                    Press(Keys.Enter, script.Update);
                     // Down stops at the last shown reply.
                     for (int i = 0; i < 3; i++)
-                        press(Keys.Down);
+                        Press(Keys.Down, script.Update);
                     Node second = script.Shown(1);
-                    press(Keys.Enter);
+                    Press(Keys.Enter, script.Update);
                     Assert.Same(second, CurrentNode(script));
                 }
             });
