@@ -198,10 +198,8 @@ namespace Fivesome
         {
  	        // OrderBy makes a new sequence and ToArray copies it before Clear, so clearing the
  	        // list it was read from does not empty the result.
- 	        List<Node> looks_strange_but_is_correct = current_node.children;
-
             // Children with reply text come first, so the shown replies index the same children.
-            Node[]	shuffled = looks_strange_but_is_correct.OrderBy(x => x.leading_to_text == "").ThenBy(x => Globals.random.Next()).ToArray();
+            Node[]	shuffled = current_node.children.OrderBy(x => x.leading_to_text == "").ThenBy(x => Globals.random.Next()).ToArray();
 		    current_node.children.Clear();
 		    current_node.children.AddRange(shuffled);
         }
