@@ -133,13 +133,11 @@ namespace Fivesome
         private int GetMaxTextureNum(string texture_name)
         {
             int c = 1;
-            c = 1;
             while (true)
             {
                 try
                 {
-                    string s = texture_name + c.ToString("0000");
-                    Texture2D t = Globals.Load(s);
+                    Globals.Load(texture_name + c.ToString("0000"));
                 }
                 catch
                 {
