@@ -39,15 +39,12 @@ namespace Fivesome
             backgrounds = new List<Background>(3);
             AddCharacter(new EmptyCharacter());
             backgrounds.Add(new Background(Background.Type.NONE));
-            // path is assigned in each case but is never read afterwards.
-            string path = "";
-            // A Type with no case here, such as NONE or KIKI_POOL... leaves script null, and
+            // A Type with no case here, such as NONE, leaves script null, and
             // MAXPOINTS and briefing_text at their defaults, so Initialise and Update would then
             // throw.
             switch (type)
             {
                 case Type.MCHUMMUS_TOILETS:
-                    path = "Backgrounds//bathroom";
                     AddBackground(new Background(Background.Type.BATHROOM));
                     briefing_text = "MC Hummus is in a bad mood. You must win him over with your charms and get him to take you to the library.";
                     AddCharacter(new Mariah());
@@ -55,7 +52,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.BEN_ELDANIA_LIBYA:
-                    path = "Backgrounds//your_place";
                     AddBackground(new Background(Background.Type.YOUR_PLACE));
                     briefing_text = "In this scene you are going to meet MC Hummus and Ben Eldania.";
                     AddCharacter(new BenEldania());
@@ -64,7 +60,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.MIKO_BAR:
-                    path = "Backgrounds//bar";
                     AddBackground(new Background(Background.Type.BAR));
                     briefing_text = "That was quite a hike. You take a shower, get changed and head down to Baller Industries's hottest night club. Le Club de Baller.";
                     AddCharacter(new Miko(Animation.Type.idle));
@@ -72,7 +67,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.MIKO_SHOP:
-                    path = "Backgrounds//clothing_store";
                     AddBackground(new Background(Background.Type.CLOTHING_STORE));
                     briefing_text = "You need to buy some new clothes to impress the beautiful girls. So you go to the most expensive clothing store you know of. You are a logical person.";
                     AddCharacter(new Miko(Animation.Type.idle));
@@ -80,7 +74,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.MIKO_YOURPLACE:
-                    path = "Backgrounds//your_place";
                     AddBackground(new Background(Background.Type.YOUR_PLACE));
                     briefing_text = "So Miko is coming over tonight and you're planning to ask the big question, so everything needs to be perfect. You've already finished making dinner and now you're just waiting. Fifteen minutes after she said she'd arrive, you finally hear a knock on the door and you rush to open it.";
                     AddCharacter(new Miko(Animation.Type.idle));
@@ -88,7 +81,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.KIKI_BEACH:
-                    path = "Backgrounds//beach";
                     AddBackground(new Background(Background.Type.BEACH));
                     briefing_text = "Kiki wakes you up with a phone call. She wants to meet at a beach you haven't heard of. You get changed and meet her down there.";
                     AddCharacter(new KikiBikini(Animation.Type.idle));
@@ -96,7 +88,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.KIKI_HIKING:
-                    path = "Backgrounds//hiking_trail";
                     AddBackground(new Background(Background.Type.HIKING_TRAIL));
                     briefing_text = "Kiki calls and asks you to go hiking with her. You put on your hiking sunglasses and prepare for the mountains.";
                     AddCharacter(new KikiClothed(Animation.Type.idle));
@@ -104,7 +95,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.KIKI_POOL:
-                    path = "Backgrounds//swimming_pool";
                     AddBackground(new Background(Background.Type.SWIMMING_POOL));
                     briefing_text = "Alright! You got a date! You decide to head over to the pool to get in shape for your big date.";
                     AddCharacter(new KikiBikini(Animation.Type.idle));
@@ -112,7 +102,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.KRISTINA_LECTURE:
-                    path = "Backgrounds//lecture";
                     AddBackground(new Background(Background.Type.LECTURE));
                     briefing_text = "Your head hurts from last night. Veronica just called to see if you're free to go to a programming lecture at Baller Industries Headquarters. Morgan Hale is giving a talk titled 'Instantiate a Baller'. ";
                     AddCharacter(new Veronica());
@@ -120,7 +109,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.KRISTINA_MAINFRAME:
-                    path = "Backgrounds//mainframe";
                     AddBackground(new Background(Background.Type.MAINFRAME));
                     briefing_text = "After that Baller Industries lecture, you have been interested in programming computers. You head over to the Baller Industries Museum of Old Computers.";
                     AddCharacter(new Veronica());
@@ -128,7 +116,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.KRISTINA_PARK:
-                    path = "Backgrounds//park";
                     AddBackground(new Background(Background.Type.PARK));
                     briefing_text = "You are quite the player! You decide to go to the park to give your game a rest.";
                     AddCharacter(new Veronica());
@@ -136,7 +123,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.MARIAH_CONCERT:
-                    path = "Backgrounds//rock_concert";
                     AddBackground(new Background(Background.Type.ROCK_CONCERT));
                     briefing_text = "You hate rock and roll, but Mariah is going to be there. Let's get this stupid thing over with.";
                     AddCharacter(new Mariah(Animation.Type.idle));
@@ -144,7 +130,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.MARIAH_DANCE:
-                    path = "Backgrounds//dance_studio";
                     AddBackground(new Background(Background.Type.DANCE_STUDIO));
                     briefing_text = "Another date! Maybe that fivesome you want to organize isn't out of the question. You sign up for dance classes in case one of your dates wants to dance.";
                     AddCharacter(new Mariah(Animation.Type.idle));
@@ -152,7 +137,6 @@ namespace Fivesome
                     MAXPOINTS = 4;
                     break;
                 case Type.MARIAH_HERPLACE:
-                    path = "Backgrounds//mariahs_place";
                     AddBackground(new Background(Background.Type.MARIAHS_PLACE));
                     briefing_text = "Tonight's the big night. You have a date with Mariah Milano, at her place. Don't mess it up!";
                     AddCharacter(new Mariah(Animation.Type.idle));
