@@ -67,7 +67,7 @@ namespace Fivesome
             // clamp, so it rises above 1 after that; Color multiplication clamps each channel at
             // 255.
             if (count > start_fade_out)
-                alpha_val = MathHelper.Lerp(0, 1, (count - start_fade_out) / 60f);
+                alpha_val = MathHelper.Lerp(0, 1, (float)(count - start_fade_out) / (complete_fade_out - start_fade_out));
 
             if (Controls.pressed_once(Keys.Enter) || Controls.pressed_once(Buttons.Start) || count > leave_state)
             {
