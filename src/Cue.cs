@@ -131,7 +131,7 @@ namespace Fivesome
         override public void Draw(SpriteBatch spriteBatch)
         {
             spriteBatch.Draw(comic, CutScene.scale_rect(panel_region),
-                new Rectangle?(panel_region), Color.White);
+                panel_region, Color.White);
         }        
 
     }
@@ -172,14 +172,12 @@ namespace Fivesome
             this.font = Fonts.Moire22;
             foreach (String t in text)
             {
-                String next = t;
-                this.text.Add(next);                
+                this.text.Add(t);
             }
             //first calculate the y area that will be used by the panel
             int y = (int)(font.MeasureString(text[0]).Y * text_count);
             //calc where the first string will be placed
-            int yo = (Globals.viewport.Height - y) / 2;
-            int temp_y = yo;
+            int temp_y = (Globals.viewport.Height - y) / 2;
             for (int c = 0; c < text_count; c++)
             {
                 String next = text[c];
@@ -226,7 +224,7 @@ namespace Fivesome
         override public void Draw(SpriteBatch spriteBatch)
         {
             spriteBatch.Draw(comic, CutScene.scale_rect(trans_rect),
-                new Rectangle?(trans_rect), Color.White);
+                trans_rect, Color.White);
 
         }
 
