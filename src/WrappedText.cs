@@ -167,10 +167,9 @@ namespace Fivesome
         {
             // Halving the spare space centres the block; for a 1280-wide viewport and 600-wide
             // text, X becomes 340.
-            Rectangle boundary = this.boundary;
             Vector2 new_position;
             new_position.X = (Globals.viewport.Width - boundary.Width) / 2;
-            new_position.Y = (Globals.viewport.Height - this.boundary.Height) / 2;
+            new_position.Y = (Globals.viewport.Height - boundary.Height) / 2;
 
             SetPositions(new_position);
         }
