@@ -130,12 +130,12 @@ namespace Fivesome
     /// </summary>
     public class CharacterChange : Event
     {
-        public readonly Character.Type type;
+        public readonly Character.Type character_type;
 
-        public CharacterChange(Character.Type type)
+        public CharacterChange(Character.Type character_type)
             : base(Event.Type.CharacterChange)
         {
-            this.type = type;
+            this.character_type = character_type;
         }
     }
 }

@@ -257,7 +257,7 @@ namespace Fivesome
                     break;
                 case Event.Type.CharacterChange:
                     CharacterChange cc = (CharacterChange)eve;
-                    scene.change_character(cc.type);
+                    scene.change_character(cc.character_type);
                     break;
                 case Event.Type.Sound:
                     ESound s = (ESound)eve;
