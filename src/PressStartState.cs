@@ -7,7 +7,7 @@ namespace Fivesome
     public class PressStartState : IState
     {
         private SpriteBatch spriteBatch;
-        private BouncingText glowing_text;
+        private BouncingText press_start;
         private Texture2D background;
 
         public PressStartState(SpriteBatch spriteBatch)
@@ -15,7 +15,7 @@ namespace Fivesome
             this.spriteBatch = spriteBatch;
             // The text is centred on its own midpoint by BouncingText's origin, so this position
             // marks the centre of the prompt, not its top left.
-            glowing_text = new BouncingText(Fonts.Moire22Bold, new Vector2(181, 328), "Press Start", Globals.viewport.Width);
+            press_start = new BouncingText(Fonts.Moire22Bold, new Vector2(181, 328), "Press Start", Globals.viewport.Width);
             background = Globals.Load("Menu//background");
         }
 
@@ -35,7 +35,7 @@ namespace Fivesome
                 Game1.current_state = Game1.languagewarning_state;
             }
 
-            glowing_text.Update();
+            press_start.Update();
 
         }
 
@@ -63,7 +63,7 @@ namespace Fivesome
             // drawn.
             if(!Globals.AT_COCOON)
                 spriteBatch.Draw(background, Vector2.Zero, Color.White);
-            glowing_text.Draw(spriteBatch);
+            press_start.Draw(spriteBatch);
         }
     }
 }
