@@ -24,18 +24,18 @@ namespace Fivesome.Cutscenes
             
             // Every ViewPanel crops a region of one comic page. Each panel ends when the next
             // begins, which add_transitions relies on.
-            Texture2D io = Globals.Load("Comics//closing_comic");
+            Texture2D closing_comic_tex = Globals.Load("Comics//closing_comic");
             gc.add_cue(new Sound(0, "closing_comic"));
-            gc.add_cue(new ViewPanel(0, 1800, io, new Rectangle(17, 13, 634, 333)));
-            gc.add_cue(new ViewPanel(1800, 7000, io, new Rectangle(15, 366, 641, 334)));
-            gc.add_cue(new ViewPanel(7000, 13100, io, new Rectangle(15, 721, 636, 339)));
-            gc.add_cue(new ViewPanel(13100, 15100, io, new Rectangle(668, 17, 634, 333)));
-            gc.add_cue(new ViewPanel(15100, 17700, io, new Rectangle(665, 364, 640, 340)));
-            gc.add_cue(new ViewPanel(17700, 24000, io, new Rectangle(663, 715, 642, 344)));
-            gc.add_cue(new ViewPanel(24000, 31100, io, new Rectangle(663, 1068, 636, 344)));
-            gc.add_cue(new ViewPanel(31100, 36000, io, new Rectangle(1316, 15, 636, 340)));
-            gc.add_cue(new ViewPanel(36000, 41000, io, new Rectangle(1312, 708, 640, 506)));
-            gc.add_cue(new ViewPanel(41000, 46000, io, new Rectangle(1316, 1226, 635, 340)));
+            gc.add_cue(new ViewPanel(0, 1800, closing_comic_tex, new Rectangle(17, 13, 634, 333)));
+            gc.add_cue(new ViewPanel(1800, 7000, closing_comic_tex, new Rectangle(15, 366, 641, 334)));
+            gc.add_cue(new ViewPanel(7000, 13100, closing_comic_tex, new Rectangle(15, 721, 636, 339)));
+            gc.add_cue(new ViewPanel(13100, 15100, closing_comic_tex, new Rectangle(668, 17, 634, 333)));
+            gc.add_cue(new ViewPanel(15100, 17700, closing_comic_tex, new Rectangle(665, 364, 640, 340)));
+            gc.add_cue(new ViewPanel(17700, 24000, closing_comic_tex, new Rectangle(663, 715, 642, 344)));
+            gc.add_cue(new ViewPanel(24000, 31100, closing_comic_tex, new Rectangle(663, 1068, 636, 344)));
+            gc.add_cue(new ViewPanel(31100, 36000, closing_comic_tex, new Rectangle(1316, 15, 636, 340)));
+            gc.add_cue(new ViewPanel(36000, 41000, closing_comic_tex, new Rectangle(1312, 708, 640, 506)));
+            gc.add_cue(new ViewPanel(41000, 46000, closing_comic_tex, new Rectangle(1316, 1226, 635, 340)));
             // CloseUp hands the grouped cues to this scene; it must run before add_transitions,
             // which only sees cues already in the lists.
             gc.CloseUp(this);
