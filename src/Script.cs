@@ -308,16 +308,10 @@ namespace Fivesome
             //placing confuses itself
             current_node.MakeTitle(paragraphs, index);
             current_node.MakeMessage(paragraphs, index);
+            // Children with empty leading text are left out of the replies; they were shuffled
+            // last, so selected_child indexes both lists alike.
             if (AtDecisionScreen)
-            {
-                foreach (Node n in current_node.children)
-                {
-                    // Children with empty leading text are left out of the replies; they were
-                    // shuffled last, so selected_child indexes both lists alike.
-                    if (n.leading_to_text != "")
-                        dialogue_options.Add(new WrappedText(Fonts.Moire18, n.leading_to_text, Globals.title_safe_rect.Width)); 
-                }
-            }
+                current_node.MakeOptions(dialogue_options);
 
             //get the total height of all the text
             int total_height = 0;
